@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public class icPopup : MonoBehaviour {
+
+public void Start () {
+	
+}
+}

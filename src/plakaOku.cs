@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class plakaOku : MonoBehaviour
+{
+	/// <summary>
+	/// Shows the saved plate text once the key exists.
+	/// </summary>
+	public virtual void  Start()
+	{
+		if (!PlayerPrefs.HasKey("plaka"))
+			return ;
+		
+		((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("plaka");
+	}
+	
+	/// <summary>
+	/// Rereads each frame so plate edits show at once.
+	/// </summary>
+	public virtual void  Update()
+	{
+		((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("plaka");
+	}}

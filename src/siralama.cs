@@ -1,0 +1,169 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Ranks every "Player"-tagged car by its alinanYol.puan, shows the order on screen and writes the
+/// player's place to a shared static.
+/// </summary>
+[Serializable]
+public class siralama : MonoBehaviour
+{
+	public UnityScript.Lang.Array carNames = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array carSeconds = new UnityScript.Lang.Array();
+	public String[] names;
+	public Vector2 canvasSize;
+	public GUISkin mySkin;
+	public TextMesh siralamaText;
+	
+	[NonSerialized]
+	public static int sira;
+	
+	public GameObject[] tmp;
+	
+	public virtual void  Start()
+	{
+		tmp = GameObject.FindGameObjectsWithTag("Player");
+		
+		for (int i = 0; i < tmp.Length; i++)
+		{
+			
+			// Names are looked up again with GameObject.Find each frame, so every car needs a
+			// unique name.
+			carNames[i] = tmp[i].transform.name;
+			
+		}
+	}
+	
+	public virtual void  OnGUI()
+	{
+		
+		GUI.skin = mySkin;
+		
+		for (int i = 0; i < carNames.length; i++)
+		{
+			
+			
+			// Scores are refreshed before sorting, and the sort reorders carSeconds and carNames
+			// together so index i still pairs one name with its score.
+			carSeconds[i] = (((alinanYol) GameObject.Find((string) carNames[i]).GetComponent(typeof(alinanYol))).puan);
+			
+			
+			
+			GameObject car = GameObject.Find((string) carNames[i]);
+			
+			if ((bool) (((carControl) car.GetComponent(typeof(carControl)))))
+			{
+				for (int x = 0; x < carNames.length; x++)
+				{
+					
+					// scoore is reset to zero each pass, so the subtraction below never runs and
+					// every car ends up with drag 0 and mass 1000.
+					int scoore = 0;
+					
+					if (scoore != 0)
+						scoore = Mathf.RoundToInt(Convert.ToSingle(carSeconds[x])) - ((alinanYol) car.GetComponent(typeof(alinanYol))).puan;
+					
+					if (scoore > 30)
+					{
+						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = 5;
+					}
+					else
+					{
+						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = 0;
+					}
+					
+					
+					if (scoore < - 30)
+					{
+						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = 0;
+						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).mass = 800;
+					}
+					else
+					{
+						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = 0;
+						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).mass = 1000;
+					}
+				}
+			}
+			
+			
+		}
+		
+		// Sorting in place each frame keeps the order from the previous frame, so an already
+		// ranked list usually exits after one pass.
+		bubbleSort(carSeconds, carNames);
+		
+		
+		for (int i = 0; i < carSeconds.length; i++)
+		{
+			
+			GUILayout.BeginArea(new Rect(Screen.width - canvasSize.x, 10, canvasSize.x, canvasSize.y));
+			
+			GUILayout.BeginHorizontal();
+			
+			
+			GameObject car = GameObject.Find((string) carNames[i]);
+			
+			
+			if ((bool) (((carControl) car.GetComponent(typeof(carControl)))))
+			{
+				GUI.color = Color.red;
+				// The place is the car's index after the descending sort, so the highest puan is
+				// place 1; e.g. index 2 of 4 shows "3/4".
+				sira = i + 1;
+				siralamaText.text = sira + "/" + tmp.Length;
+			}
+			else
+			{
+				GUI.color = Color.white;
+				
+				
+			}
+			
+			GUI.Box(new Rect(35,32 * i ,138,30), carNames[i].ToString());
+			
+			
+			GUILayout.EndHorizontal();
+			
+			
+			GUILayout.EndArea();
+		}
+	}
+	
+	/// <summary>
+	/// Descending bubble sort; an exchange in carSeconds is mirrored in carNames. It stops early
+	/// after a pass with no exchange.
+	/// </summary>
+	public virtual void bubbleSort(UnityScript.Lang.Array carSeconds, UnityScript.Lang.Array carNames){
+		
+		int i;
+		int j;
+		int temp;
+		string temps;
+		for(i = (0); i < carSeconds.length; i++ )
+		{
+			bool flag = false;
+			
+			for (j = (0); j < (carSeconds.length - 1); j++)
+			{
+				
+				// Values are compared through their text, so every entry must print as a whole
+				// number.
+				if(int.Parse(carSeconds[j].ToString()) < int.Parse(carSeconds[j + 1].ToString()))
+				{
+					temp = Convert.ToInt32(carSeconds[j + 1]);
+					carSeconds[j + 1] = carSeconds[j];
+					carSeconds[j] = temp;
+					
+					temps = (string) carNames[j + 1] ;
+					carNames[j + 1] = carNames[j];
+					carNames[j] = temps;
+					
+					flag=true;
+				}
+				
+			}
+			if(!flag)
+				return;
+		}
+	}}
