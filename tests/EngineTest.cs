@@ -16,6 +16,11 @@ public class EngineTest
 		Time.time = 0;
 		Time.deltaTime = 0.02f;
 		Time.timeScale = 1;
+		Input.axes.Clear();
+		Input.buttons.Clear();
+		wayPointCheck.race = wayPointCheck.finish = pauseButton.pause = onSensor.carp = false;
+		carControl.currentSpeed = 0;
+		carControl.maxSpeed = 200;
 		System.Console.SetError(log);
 	}
 
