@@ -460,11 +460,10 @@ public class carControl : MonoBehaviour
 	//spin
 	public void  TekerDondur()
 	{
-		// The rear wheel meshes spin with the front wheels' rpm.
 		FL.Rotate (FLWheel.rpm / 120 * 360 * Time.deltaTime, 0, 0);
 		FR.Rotate (FRWheel.rpm / 120 * 360 * Time.deltaTime, 0, 0);
-		BL.Rotate (FLWheel.rpm / 120 * 360 * Time.deltaTime, 0, 0);
-		BR.Rotate (FRWheel.rpm / 120 * 360 * Time.deltaTime, 0, 0);
+		BL.Rotate (BLWheel.rpm / 120 * 360 * Time.deltaTime, 0, 0);
+		BR.Rotate (BRWheel.rpm / 120 * 360 * Time.deltaTime, 0, 0);
 	}
 
 	public void TekerDireksiyon()

@@ -56,12 +56,11 @@ public class siralama : MonoBehaviour
 				for (int x = 0; x < carNames.length; x++)
 				{
 					
-					// scoore is reset to zero each pass, so the subtraction below never runs and
-					// every car ends up with drag 0 and mass 1000.
+					// scoore is this car's puan less the player's: a car more than 30 points behind
+					// gets mass 800 to catch up, any other mass 1000, and every car drag 0.
 					int scoore = 0;
 					
-					if (scoore != 0)
-						scoore = Mathf.RoundToInt(Convert.ToSingle(carSeconds[x])) - ((alinanYol) car.GetComponent(typeof(alinanYol))).puan;
+					scoore = Mathf.RoundToInt(Convert.ToSingle(carSeconds[x])) - ((alinanYol) car.GetComponent(typeof(alinanYol))).puan;
 					
 					if (scoore > 30)
 					{

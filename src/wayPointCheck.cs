@@ -106,9 +106,7 @@ public class wayPointCheck : MonoBehaviour
 			lap += 1;
 			lapDakikia = (int) (laptime / 60);
 			lapSaniye = (int) (laptime - lapDakikia * 60);
-			// Hundredths come from total game time, not from laptime, so they are not the lap's
-			// own fraction.
-			lapSalise = (int) (Time.time * 100.0f);
+			lapSalise = (int) (laptime * 100.0f);
 			lapSalise %= 100;
 			// Needs objects named "LapTimer1", "LapTimer2", and so on, one per lap.
 			lapTime = GameObject.Find("LapTimer" + lap + "");
@@ -262,7 +260,7 @@ public class wayPointCheck : MonoBehaviour
 		// E.g. timeScore 125.4 gives dakika 2, saniye 5.
 		dakika = (int) (timeScore / 60);
 		saniye = (int) (timeScore - dakika * 60);
-		salise = (int) (Time.time * 100.0f);
+		salise = (int) (timeScore * 100.0f);
 		salise %= 100;
 		((TextMesh) timeDisplay.GetComponent(typeof(TextMesh))).text = String.Format("{0:00}:{1:00}:{02:00}", dakika, saniye, salise);
 		((TextMesh) timeDisplay.GetComponent(typeof(TextMesh))).text = string.Empty + dakika + ":" + saniye + ":" + salise;

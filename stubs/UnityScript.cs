@@ -1,4 +1,5 @@
-// Stand-in for UnityScript's runtime library (UnityScript.Lang): the growing Array and parseFloat.
+// Stand-in for UnityScript's runtime library (UnityScript.Lang): the growing Array, which reads
+// null past its end, and parseFloat.
 using System.Collections.Generic;
 using System.Globalization;
 
@@ -12,7 +13,7 @@ namespace UnityScript.Lang
 
 		public object this[int index]
 		{
-			get => items[index];
+			get => index < items.Count ? items[index] : null;
 			set
 			{
 				while (items.Count <= index)

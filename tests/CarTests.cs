@@ -168,6 +168,7 @@ public class CarTests : EngineTest
 		car.Update();
 		Assert.Equal(9, car.FL.localEulerAngles.x, 3);
 		Assert.Equal(20, car.FL.localEulerAngles.y, 3);
+		Assert.Equal(Vector3.zero, car.BL.localEulerAngles);
 
 		tekerEfekt wheel = Add<tekerEfekt>("wheel");
 		wheel.wheelCol = car.FLWheel;

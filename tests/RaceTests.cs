@@ -55,10 +55,10 @@ public class RaceTests : EngineTest
 		Assert.False(check.playerCar.isKinematic || check.rakipCar.isKinematic || check.rakipCar2.isKinematic);
 		Assert.True(wayPointCheck.race);
 
-		Time.deltaTime = 65;
+		Time.deltaTime = 65.5f;
 		check.Update();
 		Assert.Equal("", Text("countdown"));
-		Assert.StartsWith("1:5:", Text("clock"));
+		Assert.Equal("1:5:50", Text("clock"));
 	}
 
 	[Fact]
@@ -71,7 +71,7 @@ public class RaceTests : EngineTest
 		check.laptime = 62.25f;
 		check.Update();
 		Assert.Equal("1/3", Text("lap"));
-		Assert.StartsWith("1:2:", Text("LapTimer1"));
+		Assert.Equal("1:2:25", Text("LapTimer1"));
 		Assert.Equal(62.25f, PlayerPrefs.GetFloat("bestLap"));
 		Assert.False(check.bestLapPanel.active);
 
@@ -149,15 +149,18 @@ public class RaceTests : EngineTest
 			car.gameObject.tag = "Player";
 			car.gameObject.AddComponent<Rigidbody>();
 		}
-		player.puan = 20;
-		cars[1].puan = 30;
+		player.puan = 50;
+		cars[1].puan = 60;
 		cars[2].puan = 10;
 		siralama ranking = Add<siralama>("race");
 		ranking.siralamaText = Add<TextMesh>("place");
 		ranking.Start();
 		ranking.OnGUI();
+		ranking.OnGUI();
 		Assert.Equal(2, siralama.sira);
 		Assert.Equal("2/3", ranking.siralamaText.text);
+		Assert.Equal(800, cars[2].rigidbody.mass);
+		Assert.Equal(1000, cars[1].rigidbody.mass);
 		string drawn = log.ToString();
 		Assert.True(drawn.IndexOf("rakip1") < drawn.IndexOf("player") && drawn.IndexOf("player") < drawn.IndexOf("rakip2"));
 	}
