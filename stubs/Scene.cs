@@ -74,13 +74,10 @@ namespace UnityEngine
 			return found;
 		}
 
-		public void SendMessage(string methodName, object value = null)
+		public void SendMessage(string methodName)
 		{
 			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
-			{
-				var method = script.GetType().GetMethod(methodName);
-				method?.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
-			}
+				script.GetType().GetMethod(methodName)?.Invoke(script, null);
 		}
 
 		public static GameObject Find(string name) => level.Find(g => g && g.active && g.name == name);
