@@ -3,15 +3,22 @@ using Xunit;
 
 public class RaceTests : EngineTest
 {
-	// Four waypoints "0" to "3" along z, over the ground, and the race object with its cars and HUD.
-	static wayPointCheck Race()
+	// Waypoints "0", "1", ... along z, each turned 90 degrees more than the one before.
+	static void Waypoints(int count, float apart)
 	{
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < count; i++)
 		{
 			GameObject waypoint = new GameObject("" + i);
 			waypoint.tag = "waypoint";
-			waypoint.transform.position = new Vector3(0, 1, 30 * i);
+			waypoint.transform.position = new Vector3(0, 1, apart * i);
+			waypoint.transform.rotation = Quaternion.Euler(0, 90 * i, 0);
 		}
+	}
+
+	// Four waypoints over the ground, and the race object with its cars and HUD.
+	static wayPointCheck Race()
+	{
+		Waypoints(4, 30);
 		Add<BoxCollider>("ground").size = new Vector3(500, 1, 500);
 		wayPointCheck check = Add<wayPointCheck>("race");
 		check.arraySize = 4;
@@ -167,13 +174,7 @@ public class RaceTests : EngineTest
 
 	static alinanYol Progress()
 	{
-		for (int i = 0; i < 3; i++)
-		{
-			GameObject waypoint = new GameObject("" + i);
-			waypoint.tag = "waypoint";
-			waypoint.transform.position = new Vector3(0, 1, 50 * i);
-			waypoint.transform.rotation = Quaternion.Euler(0, 90 * i, 0);
-		}
+		Waypoints(3, 50);
 		alinanYol car = Add<alinanYol>("car");
 		car.gameObject.AddComponent<Rigidbody>();
 		car.Start();
