@@ -66,6 +66,7 @@ currentSpeed = Mathf.Round(currentSpeed);
 
 public void Sensor()
 {
+AIDrive(0);
 Vector3 fwdSol = solSensor.TransformDirection (Vector3.forward);
 RaycastHit hitSol;
 if (Physics.Raycast (solSensor.position, fwdSol, out hitSol, 3))

@@ -20,5 +20,6 @@ public class camYaziOku : MonoBehaviour
 	/// </summary>
 	public virtual void  Update()
 	{
-		((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("camYazi");
+		if (PlayerPrefs.HasKey("camYazi"))
+			((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("camYazi");
 	}}

@@ -266,7 +266,7 @@ public class carControl : MonoBehaviour
 				fsBR.stiffness = 0.005f;
 				BRWheel.sidewaysFriction = fsBR;
 			}
-		} else {
+		} else if (!Input.GetButton ("Jump")) {
 			var fsBL = BLWheel.sidewaysFriction;
 			fsBL.stiffness = 0.05f;
 			BLWheel.sidewaysFriction = fsBL;
@@ -441,7 +441,7 @@ public class carControl : MonoBehaviour
 		if (Input.GetKey (KeyCode.LeftShift)) {
 			nos = true;
 			KameraEfekt (disKamera.fieldOfView, 80);
-		} else {
+		} else if (!nosla) {
 			nos = false;
 		}
 

@@ -13,8 +13,9 @@ public void Update () {
 	if (Physics.Raycast (transform.position, fwd, out hit, hitMesafe))
 	{ if(hit.collider.gameObject.tag!="oyuncu" )
 		{
-			carp=true;
-			GetComponent<AudioSource>().PlayOneShot(ses,1f);}
+			if(!carp)
+				GetComponent<AudioSource>().PlayOneShot(ses,1f);
+			carp=true;}
 		else
 			carp=false;}
 }

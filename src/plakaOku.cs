@@ -20,5 +20,6 @@ public class plakaOku : MonoBehaviour
 	/// </summary>
 	public virtual void  Update()
 	{
-		((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("plaka");
+		if (PlayerPrefs.HasKey("plaka"))
+			((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("plaka");
 	}}

@@ -18,11 +18,13 @@ public class sceneNavigon : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Restores the time scale so the next scene does not start frozen.
+	/// Restores the time scale and clears the pause flag so the next scene does not start frozen
+	/// or paused.
 	/// </summary>
 	public void OnClick()
 	{
 		Time.timeScale = 1;
+		pauseButton.pause = false;
 
 		AdMob.destroyBanner();
 

@@ -56,8 +56,9 @@ public class siralama : MonoBehaviour
 				for (int x = 0; x < carNames.length; x++)
 				{
 					
-					// scoore is this car's puan less the player's: a car more than 30 points behind
-					// gets mass 800 to catch up, any other mass 1000, and every car drag 0.
+					// scoore is this car's puan less the player's: a car more than 30 points ahead
+					// gets drag 5, any other drag 0; a car more than 30 points behind gets mass 800
+					// to catch up, any other mass 1000.
 					int scoore = 0;
 					
 					scoore = Mathf.RoundToInt(Convert.ToSingle(carSeconds[x])) - ((alinanYol) car.GetComponent(typeof(alinanYol))).puan;
@@ -79,7 +80,7 @@ public class siralama : MonoBehaviour
 					}
 					else
 					{
-						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = 0;
+						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = scoore > 30 ? 5 : 0;
 						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).mass = 1000;
 					}
 				}

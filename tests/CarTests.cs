@@ -27,6 +27,7 @@ public class CarTests : EngineTest
 		Input.buttons.Add("Jump");
 		car.FixedUpdate();
 		Assert.Equal(30, car.FLWheel.brakeTorque);
+		Assert.Equal(0.005f, car.BLWheel.sidewaysFriction.stiffness);
 
 		car.FLWheel.rpm *= 3;
 		car.FixedUpdate();

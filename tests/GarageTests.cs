@@ -159,6 +159,7 @@ public class GarageTests : EngineTest
 		plate.AddComponent<T>();
 		text.text = "34 ABC 01";
 		plate.SendMessage("Start");
+		plate.SendMessage("Update");
 		Assert.Equal("34 ABC 01", text.text);
 
 		PlayerPrefs.SetString(key, "06 HZ 42");

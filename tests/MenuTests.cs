@@ -52,8 +52,10 @@ public class MenuTests : EngineTest
 		sceneNavigon button = Add<sceneNavigon>("button");
 		button.sceneName = "garaj";
 		Time.timeScale = 0;
+		pauseButton.pause = true;
 		button.Update();
 		button.OnClick();
+		Assert.False(pauseButton.pause);
 		Assert.Equal(-1, Screen.sleepTimeout);
 		Assert.Equal(1, Time.timeScale);
 		Assert.Contains("AdMob.destroyBanner", log.ToString());

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -157,7 +158,7 @@ public class RaceTests : EngineTest
 			car.gameObject.AddComponent<Rigidbody>();
 		}
 		player.puan = 50;
-		cars[1].puan = 60;
+		cars[1].puan = 90;
 		cars[2].puan = 10;
 		siralama ranking = Add<siralama>("race");
 		ranking.siralamaText = Add<TextMesh>("place");
@@ -168,6 +169,7 @@ public class RaceTests : EngineTest
 		Assert.Equal("2/3", ranking.siralamaText.text);
 		Assert.Equal(800, cars[2].rigidbody.mass);
 		Assert.Equal(1000, cars[1].rigidbody.mass);
+		Assert.Equal(5, cars[1].rigidbody.drag);
 		string drawn = log.ToString();
 		Assert.True(drawn.IndexOf("rakip1") < drawn.IndexOf("player") && drawn.IndexOf("player") < drawn.IndexOf("rakip2"));
 	}
@@ -230,8 +232,9 @@ public class RaceTests : EngineTest
 		BoxCollider wall = Add<BoxCollider>("wall");
 		wall.transform.position = new Vector3(0, 0, 3);
 		sensor.Update();
+		sensor.Update();
 		Assert.True(onSensor.carp);
-		Assert.Contains("AudioSource.PlayOneShot carp 1", log.ToString());
+		Assert.Single(Regex.Matches(log.ToString(), "AudioSource.PlayOneShot carp 1"));
 
 		wall.gameObject.tag = "oyuncu";
 		sensor.Update();
