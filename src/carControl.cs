@@ -136,12 +136,12 @@ public class carControl : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		//hýz hesaplamalarý
+		//hız hesaplamaları
 		currentSpeed = 2 * Mathf.PI * FLWheel.radius * FLWheel.rpm * 60 / 1000;
 		currentSpeed = Mathf.Round (currentSpeed);
 		speedDisplay.GetComponent<TextMesh> ().text = Mathf.Abs (currentSpeed) + " km/h";
 
-		//nos basýlý iken nitro süresini kontrol ediyor.
+		//nos basılı iken nitro süresini kontrol ediyor.
 		nitroTime = UnityScript.Lang.UnityBuiltins.parseFloat (nitroTimeText.text);
 
 		// Caps the car's height at y = 5.
@@ -151,7 +151,7 @@ public class carControl : MonoBehaviour
 			transform.position = carPos;
 		}
 
-		//arabanýn dönüþ hareketleri
+		//arabanın dönüş hareketleri
 		if (currentSpeed < maxSpeed && nos == false) {
 			FLWheel.motorTorque = Input.GetAxis ("Vertical") * motorTorque;
 			FRWheel.motorTorque = Input.GetAxis ("Vertical") * motorTorque;
@@ -170,7 +170,7 @@ public class carControl : MonoBehaviour
 
 		}
 
-		//Yavaþlama olayý
+		//Yavaşlama olayı
 		if (Mathf.Abs (currentSpeed) > 0 && Input.GetAxis ("Vertical") == 0) {
 			FLWheel.brakeTorque = yavaslamaHizi;
 			FRWheel.brakeTorque = yavaslamaHizi;
@@ -215,14 +215,14 @@ public class carControl : MonoBehaviour
 			BRWheel.sidewaysFriction = fsBR;
 		}
 
-		//nosu etkinleþtir
+		//nosu etkinleştir
 		if (currentSpeed < maxSpeed && wayPointCheck.race == true) {
 			// Nitro needs the button held and more than 0.01 left. It raises the speed cap to 250
 			// and multiplies torque on all four wheels by 10.
 			if (nosla && nitroTime > 0.01f) {
-				//nyt bastýðýnda hýz tavaný artmalý
+				//nyt bastığında hız tavanı artmalı
 				maxSpeed = 250;
-				//arabanýn hýzlanma hareket miktarý artmalý--10 buyuk	
+				//arabanın hızlanma hareket miktarı artmalı--10 buyuk	
 				FLWheel.motorTorque = yon * motorTorque * 10;
 				FRWheel.motorTorque = yon * motorTorque * 10;
 				BLWheel.motorTorque = yon * motorTorque * 10;
@@ -256,7 +256,7 @@ public class carControl : MonoBehaviour
 			BLWheel.brakeTorque = 200;
 			BRWheel.brakeTorque = 200;
 
-			//sol ve sað yanca da kayabilsin
+			//sol ve sağ yanca da kayabilsin
 			if (direksiyonGUI != 0) {
 				var fsBL = BLWheel.sidewaysFriction;
 				fsBL.stiffness = 0.005f;
@@ -317,8 +317,8 @@ public class carControl : MonoBehaviour
                     pos.y += 0.02f;
                 }
 
-                // BLWheel her zaman grounda deðmeyebilir
-                // sidewaysSlip asagý/yukarý 8-9 ile arasý olunca driftin baslarken ve kurtarýrken buganýyor
+                // BLWheel her zaman grounda değmeyebilir
+                // sidewaysSlip asagı/yukarı 8-9 ile arası olunca driftin baslarken ve kurtarırken buganıyor
                 if (((hit.sidewaysSlip > 8) || (hit.sidewaysSlip < -8)))
                     drifting = true;
                 else
@@ -377,8 +377,8 @@ public class carControl : MonoBehaviour
             } else
                 lastpostL = Vector3.zero;
 
-            // BRWheel her zaman groundda olsay bile yukardeki blwheeldan oturu bu kýsýmý tekrar
-            // yoksa sadece sol tekerleðin izi çýkýcak.
+            // BRWheel her zaman groundda olsay bile yukardeki blwheeldan oturu bu kısımı tekrar
+            // yoksa sadece sol tekerleğin izi çıkıcak.
 
             if (BRWheel.isGrounded) {
 
@@ -403,8 +403,8 @@ public class carControl : MonoBehaviour
                         Destroy(tekerR.gameObject, 0.1f);
                     }
                 }
-                // son kontrol noktasý yoksa, yeni bir sonraki olusmadan arabanýn rotation'u neyse onu yazabilirsin tekere
-                // ama izin grounda deymesi lazým olabilir...
+                // son kontrol noktası yoksa, yeni bir sonraki olusmadan arabanın rotation'u neyse onu yazabilirsin tekere
+                // ama izin grounda deymesi lazım olabilir...
                 else if (drifting) {
                     Transform tekerR = null;
                     tekerR = (Transform)(Instantiate(tekerIz, pos, transform.rotation));
@@ -426,10 +426,10 @@ public class carControl : MonoBehaviour
 
 	public void Update()
 	{
-		//OYUN ESNASINDA EKRANI KAPADIÐINDA OYUN DEVAM ETSÝN
+		//OYUN ESNASINDA EKRANI KAPADIĞINDA OYUN DEVAM ETSİN
 		Screen.sleepTimeout = -1;
 
-		//eðer bitiþ çizgisine gelindiyse tüm sesler kapansýn
+		//eğer bitiş çizgisine gelindiyse tüm sesler kapansın
 		if (pauseButton.pause || wayPointCheck.finish)
 			AudioListener.volume = 0;
 		else
@@ -437,7 +437,7 @@ public class carControl : MonoBehaviour
 
 		TekerDondur ();
 		TekerDireksiyon ();
-		////////nos kýsmý
+		////////nos kısmı
 		if (Input.GetKey (KeyCode.LeftShift)) {
 			nos = true;
 			KameraEfekt (disKamera.fieldOfView, 80);
@@ -445,7 +445,7 @@ public class carControl : MonoBehaviour
 			nos = false;
 		}
 
-		//normal hýzlanma etkisi
+		//normal hızlanma etkisi
 		if (currentSpeed > 80 && Input.GetAxis ("Vertical") != 0)
 			KameraEfekt (disKamera.fieldOfView, 80);
 		else
@@ -456,7 +456,7 @@ public class carControl : MonoBehaviour
 
 	}
 
-	//teker tümseði önemsemez
+	//teker tümseği önemsemez
 	//spin
 	public void  TekerDondur()
 	{
@@ -489,7 +489,7 @@ public class carControl : MonoBehaviour
 	public void OnGUI()
 	{
 		if (nos) {
-			//nos kýsmý
+			//nos kısmı
 			Color tempColor = GUI.color;
 			tempColor.a = 0.1f;
 			GUI.color = tempColor;
@@ -514,8 +514,8 @@ public class carControl : MonoBehaviour
 	//terker efekti çiziyor
 	public void TekerEfekt()
 	{
-		// This variant uses a slip threshold of ±5 and never destroys the marks it creates. The
-		// shown code never calls it.
+		// This variant uses a slip threshold of ±5 and never destroys the marks it creates. Nothing
+		// calls it.
 		if (currentSpeed > 1) {
 			bool Drift = false;
 
@@ -585,7 +585,7 @@ public class carControl : MonoBehaviour
 	/// </summary>
 	public void SetCurrentGear()
 	{
-		//hýzýna göre vites belirlemek.
+		//hızına göre vites belirlemek.
 		int veri = new int();
 		veri = gearSpeed.Length;
 
@@ -599,7 +599,7 @@ public class carControl : MonoBehaviour
 
 	public void GearSound()
 	{
-		//hýza göre motor sesi ayarlanýyor
+		//hıza göre motor sesi ayarlanıyor
 		float a = 0;
 		float b = 0;
 
