@@ -12,7 +12,7 @@ public class camYaziOku : MonoBehaviour
 		if (!PlayerPrefs.HasKey("camYazi"))
 			return ;
 		
-		((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("camYazi");
+		GetComponent<TextMesh>().text = PlayerPrefs.GetString("camYazi");
 	}
 	
 	/// <summary>
@@ -21,5 +21,5 @@ public class camYaziOku : MonoBehaviour
 	public virtual void  Update()
 	{
 		if (PlayerPrefs.HasKey("camYazi"))
-			((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("camYazi");
+			GetComponent<TextMesh>().text = PlayerPrefs.GetString("camYazi");
 	}}

@@ -360,15 +360,13 @@ public class carControl : MonoBehaviour
                         rot = Quaternion.LookRotation(vel);
 
                     if (drifting) {
-                        Transform tekerL = null;
-                        tekerL = (Transform)(Instantiate(tekerIz, pos, rot));
+                        Transform tekerL = (Transform)Instantiate(tekerIz, pos, rot);
                         // Each skid mark is destroyed after 0.1 s, so marks exist only briefly.
                         Destroy(tekerL.gameObject, 0.1f);
                     }
 
                 } else if (drifting) {
-                    Transform tekerL = null;
-                    tekerL = (Transform)(Instantiate(tekerIz, pos, transform.rotation));
+                    Transform tekerL = (Transform)Instantiate(tekerIz, pos, transform.rotation);
                     Destroy(tekerL.gameObject, 0.1f);
                 }
 
@@ -398,16 +396,14 @@ public class carControl : MonoBehaviour
                         rot = Quaternion.LookRotation(vel);
 
                     if (drifting) {
-                        Transform tekerR = null;
-                        tekerR = (Transform)(Instantiate(tekerIz, pos, rot));
+                        Transform tekerR = (Transform)Instantiate(tekerIz, pos, rot);
                         Destroy(tekerR.gameObject, 0.1f);
                     }
                 }
                 // son kontrol noktası yoksa, yeni bir sonraki olusmadan arabanın rotation'u neyse onu yazabilirsin tekere
                 // ama izin grounda deymesi lazım olabilir...
                 else if (drifting) {
-                    Transform tekerR = null;
-                    tekerR = (Transform)(Instantiate(tekerIz, pos, transform.rotation));
+                    Transform tekerR = (Transform)Instantiate(tekerIz, pos, transform.rotation);
                     Destroy(tekerR.gameObject, 0.1f);
                 }
 
@@ -498,10 +494,8 @@ public class carControl : MonoBehaviour
 		}
 
 		//kadaran çizimi
-		int kadranBoyut = 0;
-
 		// The dial is a square one sixth of the screen width, placed in the bottom-right corner.
-		kadranBoyut = Screen.width / 6;
+		int kadranBoyut = Screen.width / 6;
 
 		GUILayout.BeginArea (new Rect (Screen.width - kadranBoyut, Screen.height - kadranBoyut, kadranBoyut, kadranBoyut));
 		GUI.DrawTexture (new Rect (0, 0, kadranBoyut, kadranBoyut), kadran);
@@ -586,10 +580,7 @@ public class carControl : MonoBehaviour
 	public void SetCurrentGear()
 	{
 		//hızına göre vites belirlemek.
-		int veri = new int();
-		veri = gearSpeed.Length;
-
-		for (var i = 0; i < veri; i++) {
+		for (var i = 0; i < gearSpeed.Length; i++) {
 			if (gearSpeed [i] >= currentSpeed) {
 				currentGear = i; 
 				break;
@@ -605,7 +596,6 @@ public class carControl : MonoBehaviour
 
 		float pitch = 0;
 		float F;
-		float G;
 
 		switch (currentGear) {
 		case 0: 
@@ -621,8 +611,7 @@ public class carControl : MonoBehaviour
 		// Pitch rises linearly within the gear's speed band. With gearSpeed {40, 80} at 60 km/h, F
 		// is 0.5 and the pitch is 1.3.
 		F = (Mathf.Abs (currentSpeed) - a) / (b - a);
-		G = F + 0.8f;
-		pitch = G;
+		pitch = F + 0.8f;
 
 		// While the brake sound plays, its pitch stays fixed at 1.
 		if (!muzikFren)

@@ -12,7 +12,7 @@ public class plakaOku : MonoBehaviour
 		if (!PlayerPrefs.HasKey("plaka"))
 			return ;
 		
-		((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("plaka");
+		GetComponent<TextMesh>().text = PlayerPrefs.GetString("plaka");
 	}
 	
 	/// <summary>
@@ -21,5 +21,5 @@ public class plakaOku : MonoBehaviour
 	public virtual void  Update()
 	{
 		if (PlayerPrefs.HasKey("plaka"))
-			((TextMesh) GetComponent(typeof(TextMesh))).text = PlayerPrefs.GetString("plaka");
+			GetComponent<TextMesh>().text = PlayerPrefs.GetString("plaka");
 	}}

@@ -6,13 +6,11 @@ public class sensorSlider : MonoBehaviour
 {
 	public virtual void  OnSliderChange(float volume)
 	{
-		bool isAlive = true;
-		
 		// Keeps the stored sensitivity above zero; 0 or less is saved as 0.1.
 		if (volume <= 0)
-			volume = (float) 0.1;
+			volume = 0.1f;
 		
-		if (PlayerPrefs.HasKey("sensor") == isAlive)
+		if (PlayerPrefs.HasKey("sensor"))
 			PlayerPrefs.SetFloat("sensor", volume);
 		else
 			PlayerPrefs.SetFloat("sensor", volume);

@@ -9,8 +9,7 @@ public class sesSlider : MonoBehaviour
 	/// </summary>
 	public virtual void  OnSliderChange(float volume)
 	{
-		bool isAlive = true;
-		if (PlayerPrefs.HasKey("volume") == isAlive)
+		if (PlayerPrefs.HasKey("volume"))
 			PlayerPrefs.SetFloat("volume", volume);
 		else
 			PlayerPrefs.SetFloat("volume", volume);

@@ -45,13 +45,13 @@ public class siralama : MonoBehaviour
 			
 			// Scores are refreshed before sorting, and the sort reorders carSeconds and carNames
 			// together so index i still pairs one name with its score.
-			carSeconds[i] = (((alinanYol) GameObject.Find((string) carNames[i]).GetComponent(typeof(alinanYol))).puan);
+			carSeconds[i] = GameObject.Find((string) carNames[i]).GetComponent<alinanYol>().puan;
 			
 			
 			
 			GameObject car = GameObject.Find((string) carNames[i]);
 			
-			if ((bool) (((carControl) car.GetComponent(typeof(carControl)))))
+			if (car.GetComponent<carControl>())
 			{
 				for (int x = 0; x < carNames.length; x++)
 				{
@@ -59,29 +59,27 @@ public class siralama : MonoBehaviour
 					// scoore is this car's puan less the player's: a car more than 30 points ahead
 					// gets drag 5, any other drag 0; a car more than 30 points behind gets mass 800
 					// to catch up, any other mass 1000.
-					int scoore = 0;
-					
-					scoore = Mathf.RoundToInt(Convert.ToSingle(carSeconds[x])) - ((alinanYol) car.GetComponent(typeof(alinanYol))).puan;
+					int scoore = Mathf.RoundToInt(Convert.ToSingle(carSeconds[x])) - car.GetComponent<alinanYol>().puan;
 					
 					if (scoore > 30)
 					{
-						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = 5;
+						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().drag = 5;
 					}
 					else
 					{
-						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = 0;
+						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().drag = 0;
 					}
 					
 					
 					if (scoore < - 30)
 					{
-						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = 0;
-						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).mass = 800;
+						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().drag = 0;
+						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().mass = 800;
 					}
 					else
 					{
-						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).drag = scoore > 30 ? 5 : 0;
-						((Rigidbody) GameObject.Find((string) carNames[x]).GetComponent(typeof(Rigidbody))).mass = 1000;
+						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().drag = scoore > 30 ? 5 : 0;
+						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().mass = 1000;
 					}
 				}
 			}
@@ -105,7 +103,7 @@ public class siralama : MonoBehaviour
 			GameObject car = GameObject.Find((string) carNames[i]);
 			
 			
-			if ((bool) (((carControl) car.GetComponent(typeof(carControl)))))
+			if (car.GetComponent<carControl>())
 			{
 				GUI.color = Color.red;
 				// The place is the car's index after the descending sort, so the highest puan is
@@ -140,11 +138,11 @@ public class siralama : MonoBehaviour
 		int j;
 		int temp;
 		string temps;
-		for(i = (0); i < carSeconds.length; i++ )
+		for(i = 0; i < carSeconds.length; i++ )
 		{
 			bool flag = false;
 			
-			for (j = (0); j < (carSeconds.length - 1); j++)
+			for (j = 0; j < (carSeconds.length - 1); j++)
 			{
 				
 				// Values are compared through their text, so every entry must print as a whole

@@ -12,8 +12,8 @@ public class tekerEfekt : MonoBehaviour
 	/// </summary>
 	public virtual void  Update()
 	{
-		RaycastHit hit = new RaycastHit();
-		Vector3 pos = new Vector3();
+		RaycastHit hit;
+		Vector3 pos;
 		
 		if (Physics.Raycast(wheelCol.transform.position, - wheelCol.transform.up, out hit, wheelCol.radius + wheelCol.suspensionDistance))
 		{

@@ -16,13 +16,11 @@ public class volumeKontrol : MonoBehaviour
 	
 	public virtual void  OnSliderChange(float volume)
 	{
-		bool isAlive = true;
-		
 		// A slider at zero still saves and plays at 0.1, so sound never fully mutes here.
 		if (volume <= 0)
-			volume = (float) 0.1;
+			volume = 0.1f;
 		
-		if (PlayerPrefs.HasKey("volume") == isAlive)
+		if (PlayerPrefs.HasKey("volume"))
 			PlayerPrefs.SetFloat("volume", volume);
 		else
 			PlayerPrefs.SetFloat("volume", volume);

@@ -77,7 +77,7 @@ public class wayPointCheck : MonoBehaviour
 			// Waypoints must be scene objects named "0", "1", and so on up to arraySize-1.
 			waypoints[i] = GameObject.Find(string.Empty + i).transform;
 		}
-		((TextMesh) raceTimeText.GetComponent(typeof(TextMesh))).text = raceTime.ToString();
+		raceTimeText.GetComponent<TextMesh>().text = raceTime.ToString();
 		
 		playerCar.isKinematic = true;
 		rakipCar2.isKinematic = true;
@@ -110,8 +110,8 @@ public class wayPointCheck : MonoBehaviour
 			lapSalise %= 100;
 			// Needs objects named "LapTimer1", "LapTimer2", and so on, one per lap.
 			lapTime = GameObject.Find("LapTimer" + lap + "");
-			((TextMesh) lapTime.GetComponent(typeof(TextMesh))).text = String.Format("{0:00}:{1:00}:{2:00}", lapDakikia, lapSaniye, lapSalise);
-			((TextMesh) lapTime.GetComponent(typeof(TextMesh))).text = string.Empty + lapDakikia + ":" + lapSaniye + ":" + lapSalise;
+			lapTime.GetComponent<TextMesh>().text = String.Format("{0:00}:{1:00}:{2:00}", lapDakikia, lapSaniye, lapSalise);
+			lapTime.GetComponent<TextMesh>().text = string.Empty + lapDakikia + ":" + lapSaniye + ":" + lapSalise;
 			
 			print(laptime.ToString());
 			
@@ -134,10 +134,10 @@ public class wayPointCheck : MonoBehaviour
 		
 		if (lap >= lapSize && ! finish)
 		{
-			((TextMesh) raceTimeText.GetComponent(typeof(TextMesh))).text = "finish";
+			raceTimeText.GetComponent<TextMesh>().text = "finish";
 			
 			if (racePuanTime <= 0)
-				racePuanTime = (float) 0.1;
+				racePuanTime = 0.1f;
 			
 			int sira = siralama.sira;
 			
@@ -186,7 +186,7 @@ public class wayPointCheck : MonoBehaviour
 			AdMob.createBanner("ADMOB_BANNER_UNIT_ID_1", "ADMOB_BANNER_UNIT_ID_2", AdMobBanner.Top, AdMobLocation.Custom);
 		}
 		
-		((TextMesh) lapText.GetComponent(typeof(TextMesh))).text = lap + "/" + lapSize;
+		lapText.GetComponent<TextMesh>().text = lap + "/" + lapSize;
 		
 		Vector3 dir = waypoints[currentWaypoint].position - target.position;
 		
@@ -211,11 +211,11 @@ public class wayPointCheck : MonoBehaviour
 		// clock and money timer run.
 		if (!(raceTime < 0))
 		{
-			((TextMesh) raceTimeText.GetComponent(typeof(TextMesh))).text = Mathf.Round(raceTime).ToString();
+			raceTimeText.GetComponent<TextMesh>().text = Mathf.Round(raceTime).ToString();
 		}
 		else if (!(raceTime <= - 0.5f) && !(raceTime >= 0))
 		{
-			((TextMesh) raceTimeText.GetComponent(typeof(TextMesh))).text = "Basla";
+			raceTimeText.GetComponent<TextMesh>().text = "Basla";
 			
 			playerCar.isKinematic = false;
 			rakipCar2.isKinematic = false;
@@ -228,7 +228,7 @@ public class wayPointCheck : MonoBehaviour
 		}
 		else
 		{
-			((TextMesh) raceTimeText.GetComponent(typeof(TextMesh))).text = string.Empty;
+			raceTimeText.GetComponent<TextMesh>().text = string.Empty;
 			raceTimer();
 			
 			isRacePuan = true;
@@ -262,8 +262,8 @@ public class wayPointCheck : MonoBehaviour
 		saniye = (int) (timeScore - dakika * 60);
 		salise = (int) (timeScore * 100.0f);
 		salise %= 100;
-		((TextMesh) timeDisplay.GetComponent(typeof(TextMesh))).text = String.Format("{0:00}:{1:00}:{02:00}", dakika, saniye, salise);
-		((TextMesh) timeDisplay.GetComponent(typeof(TextMesh))).text = string.Empty + dakika + ":" + saniye + ":" + salise;
+		timeDisplay.GetComponent<TextMesh>().text = String.Format("{0:00}:{1:00}:{02:00}", dakika, saniye, salise);
+		timeDisplay.GetComponent<TextMesh>().text = string.Empty + dakika + ":" + saniye + ":" + salise;
 	}
 	
 	public virtual void  RacePaun()
