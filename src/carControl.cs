@@ -31,8 +31,8 @@ public class carControl : MonoBehaviour
 	public bool nos = false;
 	//tekerizi
 	public Transform tekerIz;
-	public Vector3 lastpostL = Vector3.zero;
-	public Vector3 lastpostR = Vector3.zero;
+	public Vector3 lastPosL = Vector3.zero;
+	public Vector3 lastPosR = Vector3.zero;
 	public ParticleEmitter dustL;
 	public ParticleEmitter dustR;
 	public float frontWheelRotation = 0;
@@ -353,8 +353,8 @@ public class carControl : MonoBehaviour
 
                 // A zero last position means there is no earlier sample. In that case the mark
                 // takes the car's rotation instead of the direction of travel.
-                if (lastpostL != Vector3.zero) {
-                    Vector3 vel = lastpostL - pos;
+                if (lastPosL != Vector3.zero) {
+                    Vector3 vel = lastPosL - pos;
                     Quaternion rot = Quaternion.identity;
                     if (vel != Vector3.zero)
                         rot = Quaternion.LookRotation(vel);
@@ -370,10 +370,10 @@ public class carControl : MonoBehaviour
                     Destroy(tekerL.gameObject, 0.1f);
                 }
 
-                lastpostL = pos;
+                lastPosL = pos;
 
             } else
-                lastpostL = Vector3.zero;
+                lastPosL = Vector3.zero;
 
             // BRWheel her zaman groundda olsay bile yukardeki blwheeldan oturu bu kısımı tekrar
             // yoksa sadece sol tekerleğin izi çıkıcak.
@@ -388,8 +388,8 @@ public class carControl : MonoBehaviour
                     pos.y += 0.02f;
                 }
 
-                if (lastpostR != Vector3.zero) {
-                    Vector3 vel = lastpostR - pos;
+                if (lastPosR != Vector3.zero) {
+                    Vector3 vel = lastPosR - pos;
                     Quaternion rot = Quaternion.identity;
 
                     if (vel != Vector3.zero)
@@ -407,10 +407,10 @@ public class carControl : MonoBehaviour
                     Destroy(tekerR.gameObject, 0.1f);
                 }
 
-                lastpostR = pos;
+                lastPosR = pos;
 
             } else
-                lastpostR = Vector3.zero;
+                lastPosR = Vector3.zero;
 
         }
 
@@ -536,17 +536,17 @@ public class carControl : MonoBehaviour
 					dustR.emit = false;
 				}
 				
-				if (lastpostL != Vector3.zero) {
-					Vector3 relativePos = lastpostL - TempVector;
+				if (lastPosL != Vector3.zero) {
+					Vector3 relativePos = lastPosL - TempVector;
 					Quaternion rotation = Quaternion.LookRotation (relativePos);
 					
 					if (Drift)
 						Instantiate (tekerIz, TempVector, rotation);			
 				} else if (Drift)
 					Instantiate (tekerIz, TempVector, this.transform.rotation);	
-				lastpostL = TempVector;
+				lastPosL = TempVector;
 			} else
-				lastpostL = Vector3.zero;
+				lastPosL = Vector3.zero;
 
 
 
@@ -558,17 +558,17 @@ public class carControl : MonoBehaviour
 					TempVector.y = TempVector.y + 0.02f;
 				}		
 				
-				if (lastpostR != Vector3.zero) {
-					Vector3 relativePos = lastpostR - TempVector;
+				if (lastPosR != Vector3.zero) {
+					Vector3 relativePos = lastPosR - TempVector;
 					Quaternion rotation = Quaternion.LookRotation (relativePos);
 					
 					if (Drift)
 						Instantiate (tekerIz, TempVector, rotation);			
 				} else if (Drift)
 					Instantiate (tekerIz, TempVector, this.transform.rotation);	
-				lastpostR = TempVector;
+				lastPosR = TempVector;
 			} else
-				lastpostR = Vector3.zero;		
+				lastPosR = Vector3.zero;		
 		}
 
 	}

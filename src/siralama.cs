@@ -9,7 +9,7 @@ using UnityEngine;
 public class siralama : MonoBehaviour
 {
 	public UnityScript.Lang.Array carNames = new UnityScript.Lang.Array();
-	public UnityScript.Lang.Array carSeconds = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array carScores = new UnityScript.Lang.Array();
 	public String[] names;
 	public Vector2 canvasSize;
 	public GUISkin mySkin;
@@ -18,18 +18,18 @@ public class siralama : MonoBehaviour
 	[NonSerialized]
 	public static int sira;
 	
-	public GameObject[] tmp;
+	public GameObject[] cars;
 	
 	public virtual void  Start()
 	{
-		tmp = GameObject.FindGameObjectsWithTag("Player");
+		cars = GameObject.FindGameObjectsWithTag("Player");
 		
-		for (int i = 0; i < tmp.Length; i++)
+		for (int i = 0; i < cars.Length; i++)
 		{
 			
 			// Names are looked up again with GameObject.Find each frame, so every car needs a
 			// unique name.
-			carNames[i] = tmp[i].transform.name;
+			carNames[i] = cars[i].transform.name;
 			
 		}
 	}
@@ -43,9 +43,9 @@ public class siralama : MonoBehaviour
 		{
 			
 			
-			// Scores are refreshed before sorting, and the sort reorders carSeconds and carNames
+			// Scores are refreshed before sorting, and the sort reorders carScores and carNames
 			// together so index i still pairs one name with its score.
-			carSeconds[i] = GameObject.Find((string) carNames[i]).GetComponent<alinanYol>().puan;
+			carScores[i] = GameObject.Find((string) carNames[i]).GetComponent<alinanYol>().puan;
 			
 			
 			
@@ -56,12 +56,12 @@ public class siralama : MonoBehaviour
 				for (int x = 0; x < carNames.length; x++)
 				{
 					
-					// scoore is this car's puan less the player's: a car more than 30 points ahead
+					// score is this car's puan less the player's: a car more than 30 points ahead
 					// gets drag 5, any other drag 0; a car more than 30 points behind gets mass 800
 					// to catch up, any other mass 1000.
-					int scoore = Mathf.RoundToInt(Convert.ToSingle(carSeconds[x])) - car.GetComponent<alinanYol>().puan;
+					int score = Mathf.RoundToInt(Convert.ToSingle(carScores[x])) - car.GetComponent<alinanYol>().puan;
 					
-					if (scoore > 30)
+					if (score > 30)
 					{
 						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().drag = 5;
 					}
@@ -71,14 +71,14 @@ public class siralama : MonoBehaviour
 					}
 					
 					
-					if (scoore < - 30)
+					if (score < - 30)
 					{
 						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().drag = 0;
 						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().mass = 800;
 					}
 					else
 					{
-						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().drag = scoore > 30 ? 5 : 0;
+						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().drag = score > 30 ? 5 : 0;
 						GameObject.Find((string) carNames[x]).GetComponent<Rigidbody>().mass = 1000;
 					}
 				}
@@ -89,10 +89,10 @@ public class siralama : MonoBehaviour
 		
 		// Sorting in place each frame keeps the order from the previous frame, so an already
 		// ranked list usually exits after one pass.
-		bubbleSort(carSeconds, carNames);
+		bubbleSort(carScores, carNames);
 		
 		
-		for (int i = 0; i < carSeconds.length; i++)
+		for (int i = 0; i < carScores.length; i++)
 		{
 			
 			GUILayout.BeginArea(new Rect(Screen.width - canvasSize.x, 10, canvasSize.x, canvasSize.y));
@@ -109,7 +109,7 @@ public class siralama : MonoBehaviour
 				// The place is the car's index after the descending sort, so the highest puan is
 				// place 1; e.g. index 2 of 4 shows "3/4".
 				sira = i + 1;
-				siralamaText.text = sira + "/" + tmp.Length;
+				siralamaText.text = sira + "/" + cars.Length;
 			}
 			else
 			{
@@ -129,39 +129,39 @@ public class siralama : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Descending bubble sort; an exchange in carSeconds is mirrored in carNames. It stops early
+	/// Descending bubble sort; an exchange in carScores is mirrored in carNames. It stops early
 	/// after a pass with no exchange.
 	/// </summary>
-	public virtual void bubbleSort(UnityScript.Lang.Array carSeconds, UnityScript.Lang.Array carNames){
+	public virtual void bubbleSort(UnityScript.Lang.Array carScores, UnityScript.Lang.Array carNames){
 		
 		int i;
 		int j;
 		int temp;
 		string temps;
-		for(i = 0; i < carSeconds.length; i++ )
+		for(i = 0; i < carScores.length; i++ )
 		{
-			bool flag = false;
+			bool swapped = false;
 			
-			for (j = 0; j < (carSeconds.length - 1); j++)
+			for (j = 0; j < (carScores.length - 1); j++)
 			{
 				
 				// Values are compared through their text, so every entry must print as a whole
 				// number.
-				if(int.Parse(carSeconds[j].ToString()) < int.Parse(carSeconds[j + 1].ToString()))
+				if(int.Parse(carScores[j].ToString()) < int.Parse(carScores[j + 1].ToString()))
 				{
-					temp = Convert.ToInt32(carSeconds[j + 1]);
-					carSeconds[j + 1] = carSeconds[j];
-					carSeconds[j] = temp;
+					temp = Convert.ToInt32(carScores[j + 1]);
+					carScores[j + 1] = carScores[j];
+					carScores[j] = temp;
 					
 					temps = (string) carNames[j + 1] ;
 					carNames[j + 1] = carNames[j];
 					carNames[j] = temps;
 					
-					flag=true;
+					swapped=true;
 				}
 				
 			}
-			if(!flag)
+			if(!swapped)
 				return;
 		}
 	}}

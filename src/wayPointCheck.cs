@@ -27,7 +27,7 @@ public class wayPointCheck : MonoBehaviour
 	public GameObject timeDisplay;
 	public int salise;
 	
-	public int lapDakikia;
+	public int lapDakika;
 	public int lapSaniye;
 	public int lapSalise;
 	
@@ -93,7 +93,7 @@ public class wayPointCheck : MonoBehaviour
 		float distance = Vector3.Distance(target.position,waypoints[currentWaypoint].position);
 		
 		if (isRacePuan)
-			RacePaun();
+			RacePuan();
 		
 		// Advances only when the waypoint is both behind the car and under 20 units away.
 		if ((Vector3.Dot(fwd, targetDir) >= 0 || distance >= 20) == false)
@@ -104,14 +104,14 @@ public class wayPointCheck : MonoBehaviour
 		{
 			currentWaypoint = 0;
 			lap += 1;
-			lapDakikia = (int) (laptime / 60);
-			lapSaniye = (int) (laptime - lapDakikia * 60);
+			lapDakika = (int) (laptime / 60);
+			lapSaniye = (int) (laptime - lapDakika * 60);
 			lapSalise = (int) (laptime * 100.0f);
 			lapSalise %= 100;
 			// Needs objects named "LapTimer1", "LapTimer2", and so on, one per lap.
 			lapTime = GameObject.Find("LapTimer" + lap + "");
-			lapTime.GetComponent<TextMesh>().text = String.Format("{0:00}:{1:00}:{2:00}", lapDakikia, lapSaniye, lapSalise);
-			lapTime.GetComponent<TextMesh>().text = string.Empty + lapDakikia + ":" + lapSaniye + ":" + lapSalise;
+			lapTime.GetComponent<TextMesh>().text = String.Format("{0:00}:{1:00}:{2:00}", lapDakika, lapSaniye, lapSalise);
+			lapTime.GetComponent<TextMesh>().text = string.Empty + lapDakika + ":" + lapSaniye + ":" + lapSalise;
 			
 			print(laptime.ToString());
 			
@@ -266,7 +266,7 @@ public class wayPointCheck : MonoBehaviour
 		timeDisplay.GetComponent<TextMesh>().text = string.Empty + dakika + ":" + saniye + ":" + salise;
 	}
 	
-	public virtual void  RacePaun()
+	public virtual void  RacePuan()
 	{
 		racePuanTime -= Time.deltaTime;
 	}}
